@@ -383,30 +383,30 @@ public class GameTests
         var car2 = Add<DriveScript>("Vehicle 2");
         pedals.Vehicle1 = car.gameObject;
         pedals.Vehicle2 = car2.gameObject;
-        void Touch(TouchPhase phase, GameObject button)
+        void Press(TouchPhase phase, GameObject button)
         {
             Feed(phase, button.transform.position);
             PlayerLoop.Frame(0.1f);
         }
 
-        Touch(TouchPhase.Began, pedals.raceButtonRight);
+        Press(TouchPhase.Began, pedals.raceButtonRight);
         Assert.Equal(25, car.steer);
         Assert.Equal(0.5f, pedals.raceButtonRight.GetComponent<SpriteRenderer>().color.a);
-        Touch(TouchPhase.Ended, pedals.raceButtonRight);
+        Press(TouchPhase.Ended, pedals.raceButtonRight);
         Assert.Equal(0, car.steer);
         Assert.Equal(1, pedals.raceButtonRight.GetComponent<SpriteRenderer>().color.a);
-        Touch(TouchPhase.Began, pedals.raceButtonLeft);
+        Press(TouchPhase.Began, pedals.raceButtonLeft);
         Assert.Equal(-25, car.steer);
-        Touch(TouchPhase.Began, pedals.race);
+        Press(TouchPhase.Began, pedals.race);
         Assert.Equal(1, car2.accelerator);
         Assert.True(car2.raceOn);
         Assert.Equal(1, car.engineStart);
-        Touch(TouchPhase.Began, pedals.raceTruck);
+        Press(TouchPhase.Began, pedals.raceTruck);
         PlayerLoop.Frame(0.1f);
         Assert.Equal(1, car.accelerator);
         Assert.True(car.transform.position.z > 1);
         Assert.True(car.transform.localEulerAngles.y > 300);
-        Touch(TouchPhase.Ended, pedals.raceTruck);
+        Press(TouchPhase.Ended, pedals.raceTruck);
         Assert.Equal(0, car.steer);
         Assert.Equal(0, car.accelerator);
         Assert.False(car.raceOn);

@@ -77,9 +77,9 @@ namespace UnityEngine
         // The named method runs to its first yield at once; PlayerLoop resumes it when it is due.
         public void StartCoroutine(string methodName)
         {
-            var routine = (IEnumerator)GetType().GetMethod(methodName, PlayerLoop.Messages).Invoke(this, null);
-            coroutines.Add((methodName, routine));
-            Resume((methodName, routine));
+            var coroutine = (methodName, (IEnumerator)GetType().GetMethod(methodName, PlayerLoop.Messages).Invoke(this, null));
+            coroutines.Add(coroutine);
+            Resume(coroutine);
         }
 
         public void StopCoroutine(string methodName) => coroutines.RemoveAll(c => c.name == methodName);
