@@ -34,7 +34,8 @@ public class MudCollider : MonoBehaviour {
             MudImage.SetActive(true); 
             PlayerPrefs.SetInt("MudActive", 1);
             // The coroutine is started by name so that StopCoroutine with the same string can stop
-            // it.
+            // it; a new contact stops the running one, so the dust shows for four seconds from it.
+            StopCoroutine("Delay");
             StartCoroutine("Delay");
             
         } 

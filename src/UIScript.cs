@@ -261,6 +261,7 @@ public class UIScript : MonoBehaviour {
 
 	public void BtnLevels(){
 		loading.SetActive (true);
+        AudioListener.volume = 1;
 		SceneManager.LoadScene (2);
 	}
 }

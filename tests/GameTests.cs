@@ -194,8 +194,12 @@ public class GameTests
         Assert.Equal(7, Active);
         Level(7).Btn_MainMenu();
         Assert.Equal(1, Active);
-        Level(7).BtnLevels();
+        var failed = Level(7);
+        failed.BtnOk();
+        failed.Dia_Failed();
+        failed.BtnLevels();
         Assert.Equal(2, Active);
+        Assert.Equal(1, AudioListener.volume);
     }
 
     [Fact]
